@@ -1,0 +1,18 @@
+// Stand-in for PrinterExtensionLibrary, the managed library over Windows' printer-extension API (see README).
+using System;
+
+namespace PrinterExtensionLibrary
+{
+    public interface IPrinterQueue
+    {
+        event EventHandler<PrinterQueueEventArgs> OnBidiResponseReceived;
+
+        IntPtr Handle { get; }
+
+        string Name { get; }
+
+        IPrinterPropertyBag GetProperties();
+
+        void SendBidiQuery(string bidiQuery);
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for PrinterExtensionLibrary, the managed library over Windows' printer-extension API (see README).
+using System;
+
+namespace PrinterExtensionLibrary
+{
+    public class PrintSchemaAsyncOperationEventArgs : EventArgs
+    {
+        public PrintSchemaAsyncOperationEventArgs(IPrintSchemaTicket ticket, int statusHResult)
+        {
+            Ticket = ticket;
+            StatusHResult = statusHResult;
+        }
+
+        public IPrintSchemaTicket Ticket { get; }
+
+        public int StatusHResult { get; }
+    }
+}
