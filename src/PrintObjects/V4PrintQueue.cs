@@ -39,9 +39,7 @@ namespace LFPDriverUI.PrintObjects
 
         public IPrintPropertyBag GetProperties()
         {
-            // The 'as' cast returns null unless the queue's property bag itself implements
-            // IPrintPropertyBag.
-            return m_queue.GetProperties() as IPrintPropertyBag;
+            return new V4DriverProperties(m_queue.GetProperties());
         }
 
         public void SendBidiQuery(string bidiQuery)
