@@ -1,4 +1,4 @@
-// Stand-in for PrinterExtensionLibrary, the managed library over Windows' printer-extension API (see README).
+// Stand-in for PrinterExtensionLibrary (see README).
 using System.IO;
 
 namespace PrinterExtensionLibrary
