@@ -4,7 +4,6 @@ using LFPDriverUI.Model.Infrastructure;
 using LFPDriverUI.Model.Infrastructure.Configuration;
 using LFPDriverUI.Services;
 using LFPDriverUI.View.ManagedMethods;
-using LFPDriverUI.View.EndUserLicenceAgreement;
 using LFPDriverUI.View.Sources;
 using LFPDriverUI.View.Views.ClickViews;
 using System;

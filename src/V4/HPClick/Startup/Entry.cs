@@ -1,3 +1,4 @@
+using LFPDriverUI.Model.Infrastructure;
 using LFPDriverUI.Services;
 using LFPDriverUI.Services.Exceptions;
 using System;
@@ -18,12 +19,14 @@ namespace LFPDriverUI.V4.HPClick.Startup
         {
             try
             {
+                ServicesInitialization.InitializeBasicServices();
                 // Registered before Run so that exceptions raised during startup are traced as
                 // well.
                 AppDomain.CurrentDomain.UnhandledException += UnhandledExceptionMessage;
 
                 m_app = new App();
                 m_app.Run();
+                m_app.Dispose();
 
                 // Run returns only after an explicit shutdown; the exit code is then 0.
                 Environment.Exit(0);
