@@ -31,8 +31,9 @@ namespace LFPDriverUI.V4.HPClick.Startup
                 // Run returns only after an explicit shutdown; the exit code is then 0.
                 Environment.Exit(0);
             }
-            catch
+            catch (Exception exception)
             {
+                ServiceLocator.GetService<IExceptionService>().TraceUnhandled(exception);
                 Environment.Exit(-1);
             }
         }
