@@ -116,16 +116,17 @@ namespace LFPDriverUI.V4.HPClick.Startup
                 if (hwdDriver != hwdFGW)
                 {
                     uint processIdNull;
+                    uint processIdDriver;
                     // Attaching thread input lets this process take the foreground from another
                     // thread; it is detached again right after.
                     uint threadProcessIdFGW = ManagedNativeMethods.GetWindowThreadProcessId(hwdFGW, out processIdNull);
-                    uint threadProcessIdDriver = ManagedNativeMethods.GetWindowThreadProcessId(hwdDriver, out processIdNull);
+                    uint threadProcessIdDriver = ManagedNativeMethods.GetWindowThreadProcessId(hwdDriver, out processIdDriver);
                     // See MSDN GetWindowThreadProcessID method documentation. 
                     // If the GetWindowThreadProcessID returns 0, failed
                     if (threadProcessIdFGW != 0 && threadProcessIdDriver != 0 && threadProcessIdFGW != threadProcessIdDriver)
                     {
                         // Allow the driver UI process to take foreground
-                        ManagedNativeMethods.AllowSetForegroundWindow(threadProcessIdDriver);
+                        ManagedNativeMethods.AllowSetForegroundWindow(processIdDriver);
                         // Attach to the spooler thread that brought the UI window in to foreground.
                         ManagedNativeMethods.AttachThreadInput(threadProcessIdFGW, threadProcessIdDriver, true);
                         ManagedNativeMethods.SetForegroundWindow(hwdDriver);
