@@ -59,10 +59,8 @@ namespace LFPDriverUI.Infrastructure.Configuration
         {
             get
             {
-                // A new wrapper is built on every get, but only the first one is cached, so all
-                // callers share the same ticket instance.
-                V4PrintTicket ticket = new V4PrintTicket(m_eventContext.Ticket);
-                return m_ticket ?? (m_ticket = ticket);
+                // Only the first wrapper is cached, so all callers share the same ticket instance.
+                return m_ticket ?? (m_ticket = new V4PrintTicket(m_eventContext.Ticket));
             }
         }
 
@@ -160,8 +158,7 @@ namespace LFPDriverUI.Infrastructure.Configuration
             get
             {
                 // Needs a main window; with none set this throws InvalidOperationException.
-                var helper = new WindowInteropHelper(Application.Current.MainWindow ?? throw new InvalidOperationException());
-                return helper.Handle;
+                return new WindowInteropHelper(Application.Current.MainWindow ?? throw new InvalidOperationException()).Handle;
             }
         }
 
