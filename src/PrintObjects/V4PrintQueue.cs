@@ -27,7 +27,7 @@ namespace LFPDriverUI.PrintObjects
 
         public event EventHandler<PrintQueueEventArgs> OnBidiResponseReceived;
 
-        public System.IntPtr Handle
+        public IntPtr Handle
         {
             get { return m_queue.Handle; }
         }

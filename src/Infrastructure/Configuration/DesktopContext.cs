@@ -153,7 +153,7 @@ namespace LFPDriverUI.Infrastructure.Configuration
         /// <summary>
         /// Gets the handler of the driver's window.
         /// </summary>
-        public System.IntPtr ParentHandler
+        public IntPtr ParentHandler
         {
             get
             {
