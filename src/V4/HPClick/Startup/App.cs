@@ -21,7 +21,7 @@ namespace LFPDriverUI.V4.HPClick.Startup
     {
         private static ViewManager m_viewManager;
 
-        private PrinterExtensionManager[] m_manager;
+        private PrinterExtensionManager[] m_managers;
         private bool m_disposed;
 
         #region Constructor
@@ -67,15 +67,15 @@ namespace LFPDriverUI.V4.HPClick.Startup
         {
             // One extension manager is created for each supported driver ID, in the same index
             // order as the ID table.
-            int printerQueuesLength = DgtPrinterDriverIDs.PrinterDriverIDs.Length;
-            m_manager = new PrinterExtensionManager[printerQueuesLength];
+            int driverIdsLength = DgtPrinterDriverIDs.PrinterDriverIDs.Length;
+            m_managers = new PrinterExtensionManager[driverIdsLength];
 
-            for (int printerQueueIndex = 0; printerQueueIndex < printerQueuesLength; printerQueueIndex++)
+            for (int driverIdIndex = 0; driverIdIndex < driverIdsLength; driverIdIndex++)
             {
-                m_manager[printerQueueIndex] = new PrinterExtensionManager();
-                m_manager[printerQueueIndex].OnDriverEvent += OnDriverEvent;
+                m_managers[driverIdIndex] = new PrinterExtensionManager();
+                m_managers[driverIdIndex].OnDriverEvent += OnDriverEvent;
                 // Each ID must parse as a GUID; a malformed entry throws during startup.
-                m_manager[printerQueueIndex].EnableEvents(Guid.Parse(DgtPrinterDriverIDs.PrinterDriverIDs[printerQueueIndex]));
+                m_managers[driverIdIndex].EnableEvents(Guid.Parse(DgtPrinterDriverIDs.PrinterDriverIDs[driverIdIndex]));
             }
         }
 
@@ -138,7 +138,7 @@ namespace LFPDriverUI.V4.HPClick.Startup
 
         /// <summary>
         /// The loop must use the same ID table that OnStartup used; it runs only if OnStartup has
-        /// created m_manager.
+        /// created m_managers.
         /// </summary>
         private void Dispose(bool disposing)
         {
@@ -146,14 +146,14 @@ namespace LFPDriverUI.V4.HPClick.Startup
             {
                 if (disposing)
                 {
-                    int printerQueuesLength = DgtPrinterDriverIDs.PrinterDriverIDs.Length;
-                    for (int printerQueueIndex = 0; printerQueueIndex < printerQueuesLength; printerQueueIndex++)
+                    int driverIdsLength = DgtPrinterDriverIDs.PrinterDriverIDs.Length;
+                    for (int driverIdIndex = 0; driverIdIndex < driverIdsLength; driverIdIndex++)
                     {
-                        m_manager[printerQueueIndex].OnDriverEvent -= OnDriverEvent;
-                        m_manager[printerQueueIndex].DisableEvents();
-                        m_manager[printerQueueIndex] = null;
+                        m_managers[driverIdIndex].OnDriverEvent -= OnDriverEvent;
+                        m_managers[driverIdIndex].DisableEvents();
+                        m_managers[driverIdIndex] = null;
                     }
-                    m_manager = null;
+                    m_managers = null;
                 }
 
                 m_disposed = true;
