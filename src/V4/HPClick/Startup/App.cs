@@ -119,18 +119,18 @@ namespace LFPDriverUI.V4.HPClick.Startup
                     uint processIdDriver;
                     // Attaching thread input lets this process take the foreground from another
                     // thread; it is detached again right after.
-                    uint threadProcessIdFGW = ManagedNativeMethods.GetWindowThreadProcessId(hwdFGW, out processIdNull);
-                    uint threadProcessIdDriver = ManagedNativeMethods.GetWindowThreadProcessId(hwdDriver, out processIdDriver);
+                    uint threadIdFGW = ManagedNativeMethods.GetWindowThreadProcessId(hwdFGW, out processIdNull);
+                    uint threadIdDriver = ManagedNativeMethods.GetWindowThreadProcessId(hwdDriver, out processIdDriver);
                     // See MSDN GetWindowThreadProcessID method documentation. 
                     // If the GetWindowThreadProcessID returns 0, failed
-                    if (threadProcessIdFGW != 0 && threadProcessIdDriver != 0 && threadProcessIdFGW != threadProcessIdDriver)
+                    if (threadIdFGW != 0 && threadIdDriver != 0 && threadIdFGW != threadIdDriver)
                     {
                         // Allow the driver UI process to take foreground
                         ManagedNativeMethods.AllowSetForegroundWindow(processIdDriver);
                         // Attach to the spooler thread that brought the UI window in to foreground.
-                        ManagedNativeMethods.AttachThreadInput(threadProcessIdFGW, threadProcessIdDriver, true);
+                        ManagedNativeMethods.AttachThreadInput(threadIdFGW, threadIdDriver, true);
                         ManagedNativeMethods.SetForegroundWindow(hwdDriver);
-                        ManagedNativeMethods.AttachThreadInput(threadProcessIdFGW, threadProcessIdDriver, false);
+                        ManagedNativeMethods.AttachThreadInput(threadIdFGW, threadIdDriver, false);
                     }
                 }
             }
